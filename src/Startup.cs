@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+internal sealed class Startup {
+  public Startup() {
+  }
+}
