@@ -19,6 +19,10 @@ public sealed class PictureForm : System.Windows.Forms.Form {
     base.Dispose(disposing);
   }
 
+  public void SetImage(Image image) {
+    pictureBox.Image = image;
+  }
+
   private void InitializeComponent() {
     pictureBox = new System.Windows.Forms.PictureBox();
     ((System.ComponentModel.ISupportInitialize) pictureBox).BeginInit();

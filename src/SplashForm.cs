@@ -18,5 +18,20 @@ public sealed partial class SplashForm : Form {
     base.Dispose (disposing);
   }
 
+  private void ch() {
+    splashPictureBox = new PictureBox();
+    ((ISupportInitialize) splashPictureBox).BeginInit();
+    SuspendLayout();
+    splashPictureBox.Dock = DockStyle.Fill;
+    splashPictureBox.TabStop = false;
+    ClientSize = new System.Drawing.Size(400, 250);
+    Controls.Add(splashPictureBox);
+    FormBorderStyle = FormBorderStyle.None;
+    ShowInTaskbar = false;
+    StartPosition = FormStartPosition.CenterScreen;
+    ((ISupportInitialize) splashPictureBox).EndInit();
+    ResumeLayout(false);
+  }
+
 
 }

@@ -27,3 +27,16 @@ internal sealed class WindowInterop {
   [DllImport("User32.dll", EntryPoint = "SendMessage")]
   private static extern int SendMessage(int hWnd, int wMsg, int wParam, ref SFC.CopyDataStruct lParam);
 }
+
+namespace SFC {
+  /// <summary>
+  /// WM_COPYDATA 消息的 COPYDATASTRUCT 结构
+  /// </summary>
+  [StructLayout(LayoutKind.Sequential)]
+  public struct CopyDataStruct {
+    public System.IntPtr dwData;
+    public int cbData;
+    [MarshalAs(UnmanagedType.LPStr)]
+    public string lpData;
+  }
+}

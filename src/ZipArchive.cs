@@ -81,4 +81,15 @@ public sealed partial class ZipArchive : IDisposable {
     #endregion plugin
   }
 
+  public enum ArchiveSource {
+    File
+  }
+
+  private void bh() {
+    if (archiveStream != null) {
+      archiveStream.Close();
+      archiveStream = null;
+    }
+  }
+
 }

@@ -395,6 +395,9 @@ namespace ImageToText
         //缩略图上方显示图片
         private void previewPictureBox_Click(object sender, EventArgs e)
         {
+            PictureForm pictureForm = new PictureForm();
+            pictureForm.SetImage(previewPictureBox.Image);
+            pictureForm.Show();
         }
 
         //工具栏添加图片
@@ -487,10 +490,10 @@ namespace ImageToText
             if (str == password)
             {
                 isRegistered = true;
-            }
 
-            string filename = DesCrypto.DecryptText(config.ih, cryptoKey);
-            UserRegistry.SaveUserValue(filename, config.ij);
+                string filename = DesCrypto.DecryptText(config.ih, cryptoKey);
+                UserRegistry.SaveUserValue(filename, config.ij);
+            }
 
             if (isRegistered)
             {
