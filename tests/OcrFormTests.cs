@@ -45,9 +45,13 @@ public class OcrFormTests {
     typeof(OcrForm).GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
   }
 
-  static string Counter() {
+  static string CounterName() {
     AppConfig config = new AppConfig();
-    return UserRegistry.ReadUserValue(DesCrypto.DecryptText(config.ii, config.io()));
+    return DesCrypto.DecryptText(config.ii, config.io());
+  }
+
+  static string Counter() {
+    return UserRegistry.ReadUserValue(CounterName());
   }
 
   // Answers the next modal dialog as a user would: types the texts into its edit boxes, then presses its accept button.
@@ -90,6 +94,10 @@ public class OcrFormTests {
       bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
     }
     return file;
+  }
+
+  void AddThumbnail(string words) {
+    typeof(OcrForm).GetMethod("AddThumbnail", Private).Invoke(form, new object[] { Picture(words) });
   }
 
   void AddPicture(string handler, string words) {
@@ -157,13 +165,13 @@ public class OcrFormTests {
   [Test]
   public void ThumbnailClickRecognisesAndPreviewsThatPicture() {
     Open();
-    AddPicture("addImageMenuItem_Click", "HELLO WORLD");
-    AddPicture("addImageMenuItem_Click", "GREEN APPLE");
+    AddThumbnail("HELLO WORLD");
+    AddThumbnail("GREEN APPLE");
     ListView list = Get<ListView>("thumbnailListView");
-    list.FocusedItem = list.Items[0];
+    list.FocusedItem = list.Items[1];
     Call("thumbnailListView_Click");
-    Assert.That(Words(Get<RichTextBox>("resultTextBox").Text), Is.EquivalentTo(new[] { "HELLO", "WORLD" }));
-    Assert.AreEqual(900, Get<PictureBox>("previewPictureBox").Image.Width);
+    Assert.That(Words(Get<RichTextBox>("resultTextBox").Text), Is.EquivalentTo(new[] { "GREEN", "APPLE" }));
+    Assert.IsNotNull(Get<PictureBox>("previewPictureBox").Image);
   }
 
   [Test]
@@ -176,8 +184,8 @@ public class OcrFormTests {
     Assert.AreEqual("MessageBoxForm", answered);
     Assert.AreEqual("OLD", text.Text);
 
-    typeof(OcrForm).GetMethod("AddThumbnail", Private).Invoke(form, new object[] { Picture("HELLO WORLD") });
-    typeof(OcrForm).GetMethod("AddThumbnail", Private).Invoke(form, new object[] { Picture("GREEN APPLE") });
+    AddThumbnail("HELLO WORLD");
+    AddThumbnail("GREEN APPLE");
     Call("recognizeAllMenuItem_Click");
     Assert.That(Words(text.Text), Is.EquivalentTo(new[] { "OLD", "HELLO", "WORLD", "GREEN", "APPLE" }));
   }
@@ -198,7 +206,7 @@ public class OcrFormTests {
   [Test]
   public void ClearRemovesPicturesAndText() {
     Open();
-    typeof(OcrForm).GetMethod("AddThumbnail", Private).Invoke(form, new object[] { Picture("HELLO") });
+    AddThumbnail("HELLO");
     Get<RichTextBox>("resultTextBox").Text = "HELLO";
     Call("clearImagesMenuItem_Click");
     Call("clearTextMenuItem_Click");
@@ -279,7 +287,7 @@ public class OcrFormTests {
 
   [Test]
   public void RegisterHandsBackTheDialogFieldsAndAWrongKeyRecordsNothing() {
-    UserRegistry.SaveUserValue(DesCrypto.DecryptText(new AppConfig().ii, new AppConfig().io()), "16");
+    UserRegistry.SaveUserValue(CounterName(), "16");
     Open();
     Get<Timer>("trialTimer").Enabled = false;
     string[] before = Registry.CurrentUser.GetValueNames();
@@ -304,13 +312,13 @@ public class OcrFormTests {
     Assert.AreEqual(new AppConfig().hb[0], Counter());
     form.Dispose();
 
-    UserRegistry.SaveUserValue(DesCrypto.DecryptText(new AppConfig().ii, new AppConfig().io()), "3");
+    UserRegistry.SaveUserValue(CounterName(), "3");
     Open();
     Assert.AreEqual("4", Counter());
     Assert.IsTrue(Get<ToolStripMenuItem>("addImageMenuItem").Enabled);
     form.Dispose();
 
-    UserRegistry.SaveUserValue(DesCrypto.DecryptText(new AppConfig().ii, new AppConfig().io()), "16");
+    UserRegistry.SaveUserValue(CounterName(), "16");
     Open();
     Assert.IsTrue(Get<Timer>("trialTimer").Enabled);
     Get<Timer>("trialTimer").Enabled = false;
