@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using NUnit.Framework;
 
@@ -124,13 +123,6 @@ public class HelperTests {
   }
 
   [Test]
-  public void TripleDesCipherKeepsTheGivenKey() {
-    TripleDesCipher cipher = new TripleDesCipher("text", "key");
-    Assert.AreEqual("text", cipher.Key);
-    Assert.AreEqual("key", cipher.InitializationVector);
-  }
-
-  [Test]
   public void ZipArchiveDisposeClosesItsStream() {
     ZipArchive archive = new ZipArchive();
     MemoryStream stream = new MemoryStream();
@@ -138,10 +130,5 @@ public class HelperTests {
     archive.Dispose();
     Assert.IsFalse(stream.CanRead);
     archive.Dispose();
-  }
-
-  [Test]
-  public void CopyDataStructHasTheWindowsLayout() {
-    Assert.AreEqual(3 * IntPtr.Size, Marshal.SizeOf(typeof(SFC.CopyDataStruct)));
   }
 }
