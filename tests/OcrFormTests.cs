@@ -229,7 +229,7 @@ public class OcrFormTests {
   [Test]
   public void EditCommandsFollowTextAndSelection() {
     Open();
-    Clipboard.SetText("X");
+    Clipboard.Clear();
     RichTextBox text = Get<RichTextBox>("resultTextBox");
     Assert.IsFalse(Get<ToolStripButton>("copyButton").Enabled);
     text.Text = "HELLO WORLD";
@@ -239,11 +239,14 @@ public class OcrFormTests {
 
     Call("textContextMenu_Opened");
     Assert.IsFalse(Get<ToolStripMenuItem>("cutContextMenuItem").Enabled);
+    Assert.IsFalse(Get<ToolStripMenuItem>("pasteContextMenuItem").Enabled);
     text.Select(0, 6);
     Call("resultTextBox_SelectionChanged");
     Assert.IsTrue(Get<ToolStripButton>("cutButton").Enabled);
+    Call("copyButton_Click");
     Call("textContextMenu_Opened");
     Assert.IsTrue(Get<ToolStripMenuItem>("cutContextMenuItem").Enabled);
+    Assert.IsTrue(Get<ToolStripMenuItem>("pasteContextMenuItem").Enabled);
 
     Call("cutContextMenuItem_Click");
     Assert.AreEqual("WORLD", text.Text);

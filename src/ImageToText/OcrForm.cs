@@ -311,7 +311,7 @@ namespace ImageToText
 
             if (resultTextBox.CanUndo) { undoContextMenuItem.Enabled = true; } else { undoContextMenuItem.Enabled = false; }//撤消
 
-            if (Clipboard.GetDataObject().GetDataPresent(DataFormats.Text)) { pasteContextMenuItem.Enabled = true; } else { pasteContextMenuItem.Enabled = false; }//粘贴
+            if (Clipboard.ContainsText()) { pasteContextMenuItem.Enabled = true; } else { pasteContextMenuItem.Enabled = false; }//粘贴
 
             if (resultTextBox.Text != string.Empty)
             {
