@@ -321,7 +321,14 @@ public class OcrFormTests {
     Assert.IsTrue(Get<ToolStripMenuItem>("addImageMenuItem").Enabled);
     form.Dispose();
 
-    UserRegistry.SaveUserValue(CounterName(), "16");
+    UserRegistry.SaveUserValue(CounterName(), "15");
+    Answer();
+    Open();
+    Assert.AreEqual("MessageBoxForm", answered);
+    Assert.AreEqual("16", Counter());
+    Assert.IsTrue(Get<ToolStripMenuItem>("addImageMenuItem").Enabled);
+    form.Dispose();
+
     Open();
     Assert.IsTrue(Get<Timer>("trialTimer").Enabled);
     Get<Timer>("trialTimer").Enabled = false;

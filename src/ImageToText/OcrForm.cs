@@ -521,6 +521,7 @@ namespace ImageToText
                 if (UserRegistry.HasUserValue(file2))
                 {
                     int count = int.Parse(UserRegistry.ReadUserValue(file2));
+                    UserRegistry.SaveAppValue(file2, (count + 1).ToString());
                     if (count > 15)
                     {
                         trialMessage = DesCrypto.DecryptText(config.id, cryptoKey);
@@ -534,8 +535,6 @@ namespace ImageToText
                             System.Diagnostics.Process.Start("http://shop.example/item?id=1");
                         }
                     }
-                    count++;
-                    UserRegistry.SaveAppValue(file2, count.ToString());
                 }
                 else
                 {
