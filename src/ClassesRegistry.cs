@@ -27,14 +27,14 @@ sealed class ClassesRegistry {
       regClassRoot = Registry.ClassesRoot;
       regShellNew = regClassRoot.OpenSubKey(
         ResourceStrings.jj(897647074)
-        , true
       );
       regShell = regShellNew.OpenSubKey(
         ResourceStrings.jj(897647101)
-        , true
       );
 
       strValueNames = regShell.GetValueNames();
+      regShell.Close();
+      regShellNew.Close();
       foreach (string strValueName in strValueNames) {
         if (strValueName == strMenuItem) {
           re = true;
@@ -59,8 +59,9 @@ sealed class ClassesRegistry {
     string re = string.Empty;
     try {
       RegistryKey rkRoot = Registry.ClassesRoot;
-      RegistryKey rkKey = rkRoot.OpenSubKey(strName, true);
+      RegistryKey rkKey = rkRoot.OpenSubKey(strName);
       string strValue = (string)rkKey.GetValue(string.Empty);
+      rkKey.Close();
       re = strValue;
       return re;
     } catch (Exception e) {

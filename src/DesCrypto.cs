@@ -13,7 +13,12 @@ static class DesCrypto {
   /// <returns>一个密钥</returns>
   public static string GenerateKey() {
     DESCryptoServiceProvider des = (DESCryptoServiceProvider)DES.Create();
-    return System.Text.Encoding.ASCII.GetString(des.Key);
+    byte[] key = des.Key;
+    // 密钥以 ASCII 传递，每个字节只留低 7 位，否则大于 127 的字节都会变成 '?'
+    for (int i = 0; i < key.Length; i++) {
+      key[i] &= 0x7F;
+    }
+    return System.Text.Encoding.ASCII.GetString(key);
   }
 
   /// <summary>
@@ -152,6 +157,8 @@ static class DesCrypto {
     data = DecryptBytes(data
     , key
     , iv);
+    if (data == null)
+      return null;
     int sub = 0;
     for (int i = data.Length - 1; i > 0; i--) {
       if (data[i] != 0)
@@ -210,6 +217,10 @@ static class DesCrypto {
       cs.Read(bArray
       , 0
       , bArray.Length);
+
+      //关闭流
+      cs.Close();
+      ms.Close();
 
       return bArray;
     } catch (CryptographicException e) {

@@ -25,6 +25,14 @@ public sealed class FileSystemHelper {
     return size;
   }
 
+  // 后缀名在路径中的起始位置；文件名没有后缀名时为路径的长度。
+  private static int GetExtensionIndex(
+    string strFullFileName
+    ) {
+    int dot = strFullFileName.LastIndexOf('.');
+    return dot > strFullFileName.LastIndexOf('\\') ? dot : strFullFileName.Length;
+  }
+
   /// <summary>
   /// 获取文件的目录名、文件名、文件的后缀名。
   /// 例如：传入c:\test\abc.txt，获取c:\test\、abc和.txt。
@@ -45,11 +53,11 @@ public sealed class FileSystemHelper {
     ) + ResourceStrings.jj(897647145);
     strFileName = strFullFileName.Substring(
       strFullFileName.LastIndexOf('\\') + 1
-      , strFullFileName.LastIndexOf('.')
+      , GetExtensionIndex(strFullFileName)
       - strFullFileName.LastIndexOf('\\') - 1
     );
     strExt = strFullFileName.Substring(
-      strFullFileName.LastIndexOf('.')
+      GetExtensionIndex(strFullFileName)
     );
   }
 
@@ -65,7 +73,7 @@ public sealed class FileSystemHelper {
     ) {
     strFileName = strFullFileName.Substring(
       strFullFileName.LastIndexOf('\\') + 1
-      , strFullFileName.LastIndexOf('.')
+      , GetExtensionIndex(strFullFileName)
       - strFullFileName.LastIndexOf('\\') - 1
     );
   }
@@ -75,7 +83,7 @@ public sealed class FileSystemHelper {
     ) {
     return strFullFileName.Substring(
       strFullFileName.LastIndexOf('\\') + 1
-      , strFullFileName.IndexOf('.')
+      , GetExtensionIndex(strFullFileName)
       - strFullFileName.LastIndexOf('\\') - 1
     );
   }
@@ -85,7 +93,7 @@ public sealed class FileSystemHelper {
     , out string strExt
     ) {
     strExt = strFullFileName.Substring(
-      strFullFileName.LastIndexOf('.')
+      GetExtensionIndex(strFullFileName)
     );
   }
 
@@ -93,7 +101,7 @@ public sealed class FileSystemHelper {
     string strFullFileName
     ) {
     return strFullFileName.Substring(
-      strFullFileName.LastIndexOf('.')
+      GetExtensionIndex(strFullFileName)
     );
   }
 
@@ -123,11 +131,11 @@ public sealed class FileSystemHelper {
     ) {
     strFileName = strFullFileName.Substring(
       strFullFileName.LastIndexOf('\\') + 1
-      , strFullFileName.LastIndexOf('.')
+      , GetExtensionIndex(strFullFileName)
       - strFullFileName.LastIndexOf('\\') - 1
     );
     strExt = strFullFileName.Substring(
-      strFullFileName.LastIndexOf('.')
+      GetExtensionIndex(strFullFileName)
     );
   }
 
@@ -250,7 +258,7 @@ public sealed class FileSystemHelper {
       FileInfo fi = fsis[i] as FileInfo;
       if (fi != null) {
         string s = fi.FullName.Substring(
-          fi.FullName.LastIndexOf(ResourceStrings.jj(897650212))
+          System.Math.Max(0, fi.FullName.LastIndexOf(ResourceStrings.jj(897650212)))
         );
         if (
           s == ResourceStrings.jj(897647158)

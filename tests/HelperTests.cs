@@ -29,6 +29,12 @@ public class HelperTests {
   [Test]
   public void DesCryptoRoundTripsTextAndBytes() {
     Assert.AreEqual(8, DesCrypto.GenerateKey().Length);
+    // The random key bytes above 127, about half of them, must not come out as '?'.
+    int lost = 0;
+    for (int i = 0; i < 32; i++) {
+      lost += DesCrypto.GenerateKey().Split('?').Length - 1;
+    }
+    Assert.Less(lost, 64);
     string hex = DesCrypto.EncryptText("图片转文字", "Abcd1234");
     Assert.AreEqual("图片转文字", DesCrypto.DecryptText(hex.Replace('-', ' '), "Abcd1234"));
 
@@ -42,6 +48,7 @@ public class HelperTests {
     byte[] key = { 1, 2, 3, 4, 5, 6, 7, 8 };
     string sealedText = DesCrypto.EncryptToBase64("picture to text", key, key);
     Assert.AreEqual("picture to text", DesCrypto.DecryptFromBase64(sealedText, key, key));
+    Assert.IsNull(DesCrypto.DecryptFromBase64(sealedText, new byte[] { 8, 7, 6, 5, 4, 3, 2, 1 }, key));
 
     byte[] changed = Convert.FromBase64String(sealedText);
     changed[0] ^= 1;
@@ -88,6 +95,10 @@ public class HelperTests {
     Assert.AreEqual("abc", name);
     Assert.AreEqual(".txt", ext);
     Assert.AreEqual("abc", FileSystemHelper.GetFileNameWithoutExtension(@"c:\test\abc.txt"));
+    FileSystemHelper.SplitPathParts(@"c:\my.dir\abc", out path, out name, out ext);
+    Assert.AreEqual("abc", name);
+    Assert.AreEqual(string.Empty, ext);
+    Assert.AreEqual("a.b", FileSystemHelper.GetFileNameWithoutExtension(@"c:\my.dir\a.b.txt"));
     Assert.AreEqual("abc", FileSystemHelper.GetLastPathSegment(@"c:\test\abc"));
   }
 

@@ -30,10 +30,11 @@ namespace ImageToText
         {
             string ImagePath = filename;
             string Result = string.Empty;
+            MODI.Document md = null;
 
             try
             {
-                MODI.Document md = new MODI.Document();
+                md = new MODI.Document();
                 md.Create(ImagePath);
                 MODI.Image miImage = (MODI.Image)md.Images[0];  //Aware that this is [0] just for the first image page
                 miImage.OCR(MODI.MiLANGUAGES.miLANG_ENGLISH, false, false);   //OCR To scan. Language is English
@@ -43,13 +44,17 @@ namespace ImageToText
                 {
                     Result = Result + mWord.Text + " ";
                 }
-                md.Close(false);
                 return Result;
             }
             catch (Exception err)
             {
-                err.ToString();
+                MessageBox.Show(err.Message);
                 return Result;
+            }
+            finally
+            {
+                if (md != null)
+                    md.Close(false);
             }
         }
 
@@ -227,7 +232,7 @@ namespace ImageToText
             if (dr == DialogResult.OK)
             {
                 string SavePath = saveFileDialog1.FileName;
-                resultTextBox.SaveFile(SavePath, RichTextBoxStreamType.PlainText);
+                resultTextBox.SaveFile(SavePath, SavePath.EndsWith(".rtf", StringComparison.OrdinalIgnoreCase) ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText);
             }
         }
 
@@ -247,6 +252,10 @@ namespace ImageToText
         {
             thumbnailListView.Items.Clear();
             thumbnailImageList.Images.Clear();
+            foreach (System.Drawing.Image item in images)
+            {
+                item.Dispose();
+            }
             images.Clear();
         }
 
