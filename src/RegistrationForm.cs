@@ -31,7 +31,7 @@ public sealed partial class RegistrationForm : Form {
   public string LicenseKey = string.Empty;
 
   public RegistrationForm() {
-    bz();
+    InitializeComponent();
     configValue = config.io();
   }
 
@@ -42,7 +42,7 @@ public sealed partial class RegistrationForm : Form {
     base.Dispose(disposing);
   }
 
-  private void bz() {
+  private void InitializeComponent() {
     infoLabel = new Label();
     userNameLabel = new Label();
     userNameTextBox = new TextBox();

@@ -8,7 +8,7 @@ public sealed partial class SplashForm : Form {
 
 
   public SplashForm() {
-    ch();
+    InitializeComponent();
   }
   
   protected override void Dispose(bool disposing) {
@@ -18,7 +18,7 @@ public sealed partial class SplashForm : Form {
     base.Dispose (disposing);
   }
 
-  private void ch() {
+  private void InitializeComponent() {
     splashPictureBox = new PictureBox();
     ((ISupportInitialize) splashPictureBox).BeginInit();
     SuspendLayout();
