@@ -76,16 +76,14 @@ public sealed partial class ZipArchive : IDisposable {
   private static Encoding defaultEncoding = null;
 
   public void Dispose() {
-    #region plugin
-    bh();
-    #endregion plugin
+    CloseStream();
   }
 
   public enum ArchiveSource {
     File
   }
 
-  private void bh() {
+  private void CloseStream() {
     if (archiveStream != null) {
       archiveStream.Close();
       archiveStream = null;
