@@ -1,7 +1,7 @@
 using System.Security.Cryptography;
 
 /// <summary>
-/// Encrypt用于加密一个字符串，使用的是TripleDES加密算法。
+/// TripleDesCipher用于加密一个字符串，使用的是TripleDES加密算法。
 /// </summary>
 internal sealed class TripleDesCipher {
   /// <summary>
@@ -12,12 +12,12 @@ internal sealed class TripleDesCipher {
   /// <summary>
   /// 要加密的字符串
   /// </summary>
-  public string Key;
+  public string PlainText;
 
   /// <summary>
   /// 采用的加密密钥。
   /// </summary>
-  public string InitializationVector;
+  public string Key;
 
   /// <summary>
   /// 构造方法
@@ -25,9 +25,9 @@ internal sealed class TripleDesCipher {
   /// <param name="strPlainText">要加密的字符串。</param>
   public TripleDesCipher(string strPlainText) {
     // 赋值要加密的字符串
-    Key = strPlainText;
+    PlainText = strPlainText;
     // 设置缺省密钥
-    InitializationVector = ResourceStrings.jj(897650029);
+    Key = ResourceStrings.jj(897650029);
   }
 
   /// <summary>
@@ -37,8 +37,8 @@ internal sealed class TripleDesCipher {
   /// <param name="strKey">加密的密钥。</param>
   public TripleDesCipher(string strPlainText, string strKey) {
     // 赋值要加密的字符串
-    Key = strPlainText;
+    PlainText = strPlainText;
     // 赋值密钥
-    InitializationVector = strKey;
+    Key = strKey;
   }
 }
