@@ -28,7 +28,7 @@ public sealed class PictureForm : System.Windows.Forms.Form {
     ((System.ComponentModel.ISupportInitialize) pictureBox).BeginInit();
     this.SuspendLayout();
     // 
-    // pictureBox1
+    // pictureBox
     // 
     pictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
     pictureBox.Location = new System.Drawing.Point(0, 0);
@@ -37,7 +37,7 @@ public sealed class PictureForm : System.Windows.Forms.Form {
     pictureBox.TabIndex = 0;
     pictureBox.TabStop = false;
     // 
-    // FormImagePreview
+    // PictureForm
     // 
     this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
     this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
