@@ -28,15 +28,14 @@ namespace ImageToText
 
         private string RecognizeText(string filename)
         {
-            string ImagePath = filename;
             string Result = string.Empty;
             MODI.Document md = null;
 
             try
             {
                 md = new MODI.Document();
-                md.Create(ImagePath);
-                MODI.Image miImage = (MODI.Image)md.Images[0];  //Aware that this is [0] just for the first image page
+                md.Create(filename);
+                MODI.Image miImage = md.Images[0];  //Aware that this is [0] just for the first image page
                 miImage.OCR(MODI.MiLANGUAGES.miLANG_ENGLISH, false, false);   //OCR To scan. Language is English
 
                 //Loop through all words in the layout
@@ -136,8 +135,7 @@ namespace ImageToText
                 thumbnailListView.Items.Add(_item);
 
                 previewSplitContainer.Panel1Collapsed = false;
-                System.Drawing.Image mybm = System.Drawing.Image.FromFile(_item.Tag.ToString());
-                previewPictureBox.Image = mybm;
+                previewPictureBox.Image = System.Drawing.Image.FromFile(_item.Tag.ToString());
                 if (replaceModeMenuItem.Checked)
                 {
                     resultTextBox.Text = RecognizeText(openFileDialog1.FileName);
@@ -159,18 +157,16 @@ namespace ImageToText
             int Index = thumbnailListView.Items.IndexOf(thumbnailListView.FocusedItem);
             if (Index < 0)
                 return;
-            string str, str2;
+            string str;
             if (replaceModeMenuItem.Checked) //替换
                 resultTextBox.Text = RecognizeText(thumbnailListView.Items[Index].Tag.ToString());
             else //添加
             {
                 str = RecognizeText(thumbnailListView.Items[Index].Tag.ToString());
-                str2 = resultTextBox.Text + '\n' + str;
-                resultTextBox.Text = str2;
+                resultTextBox.Text = resultTextBox.Text + '\n' + str;
             }
 
-            System.Drawing.Image mybm = System.Drawing.Image.FromFile(thumbnailListView.Items[Index].Tag.ToString());
-            previewPictureBox.Image = mybm;
+            previewPictureBox.Image = System.Drawing.Image.FromFile(thumbnailListView.Items[Index].Tag.ToString());
         }
 
         //刷新最左侧文件列表
@@ -204,13 +200,7 @@ namespace ImageToText
                         AddThumbnail(item);
                     }
                     //选择第一个图片为默认图片
-                    {
-                        string Item = imgFiles[0].ToString();
-                        {
-                            System.Drawing.Image mybm = System.Drawing.Image.FromFile(Item);
-                            previewPictureBox.Image = mybm;
-                        }
-                    }
+                    previewPictureBox.Image = System.Drawing.Image.FromFile(imgFiles[0].ToString());
                 }
             }
         }
