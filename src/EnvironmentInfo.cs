@@ -11,9 +11,7 @@ static class EnvironmentInfo {
   /// </summary>
   /// <returns>正在运行的EXE文件名</returns>
   public static string GetExecutablePath() {
-    string path =
-      Process.GetCurrentProcess().MainModule.FileName;
-    return path;
+    return Process.GetCurrentProcess().MainModule.FileName;
   }
 
   /// <summary>
@@ -21,7 +19,6 @@ static class EnvironmentInfo {
   /// </summary>
   /// <returns>当前工作路径</returns>
   public static string GetCurrentDirectory() {
-    string path = Environment.CurrentDirectory;
-    return path;
+    return Environment.CurrentDirectory;
   }
 }

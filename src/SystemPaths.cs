@@ -9,11 +9,9 @@ public sealed class SystemPaths {
   /// </summary>
   /// <returns></returns>
   public static string GetSystemDirectory() {
-    string path =
-    Environment.GetFolderPath(
+    return Environment.GetFolderPath(
       Environment.SpecialFolder.System
     );
-    return path;
   }
 
   /// <summary>
@@ -24,13 +22,11 @@ public sealed class SystemPaths {
   public static bool CreateDirectorySafe(
     string strPath
     ) {
-    bool re = true;
     try {
       System.IO.Directory.CreateDirectory(strPath);
-      return re;
+      return true;
     } catch (Exception) {
-      re = false;
-      return re;
+      return false;
     }
   }
 }
