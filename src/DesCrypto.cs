@@ -121,10 +121,9 @@ static class DesCrypto {
       , CryptoStreamMode.Write);
 
       //写入
-      byte[] bArray = buffer;
-      cs.Write(bArray
+      cs.Write(buffer
       , 0
-      , bArray.Length);
+      , buffer.Length);
       cs.FlushFinalBlock();
 
       //转换
